@@ -1,0 +1,5 @@
+public static class Start {
+    public static void Main() {
+        _SmallBasicProgram._Main();
+    }
+}
