@@ -12,11 +12,11 @@ internal sealed class _SmallBasicProgram {
             Microsoft.SmallBasic.Library.Primitive loopEnd = (Microsoft.SmallBasic.Library.Primitive)1d;
             // The step is the constant -1, so this test always takes the descending branch: the
             // loop runs while loopValue >= 1, giving 100 down to 1.
-            if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((-(Microsoft.SmallBasic.Library.Primitive)1d < (Microsoft.SmallBasic.Library.Primitive)0d))) {
-                if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((loopValue >= loopEnd))) {
+            if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(-(Microsoft.SmallBasic.Library.Primitive)1d < (Microsoft.SmallBasic.Library.Primitive)0d)) {
+                if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(loopValue >= loopEnd)) {
                     break;
                 }
-            } else if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((loopValue <= loopEnd))) {
+            } else if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(loopValue <= loopEnd)) {
                 break;
             }
             Microsoft.SmallBasic.Library.TextWindow.WriteLine(countdown);
@@ -30,7 +30,7 @@ internal sealed class _SmallBasicProgram {
         while (true) {
             // The value is checked before printing, so only powers below 59000 appear: 1, 7, 49,
             // 343, 2401, 16807; 117649 stops it.
-            if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean((amount < (Microsoft.SmallBasic.Library.Primitive)59000d))) {
+            if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(amount < (Microsoft.SmallBasic.Library.Primitive)59000d)) {
                 break;
             }
             Microsoft.SmallBasic.Library.TextWindow.WriteLine(amount);
